@@ -41,7 +41,7 @@ namespace FBoxClientDriver.Contract.Helpers
         /// </summary>
         /// <param name="jsTime"></param>
         /// <returns></returns>
-        public static DateTime FromJsEpoch(long jsTime)
+        public static DateTime FromJsEpoch(this long jsTime)
         {
             // AddMilliseconds throws ArgumentOutOfRangeException when the result falls outside the
             // DateTime range.
