@@ -11,7 +11,8 @@ using Newtonsoft.Json;
 namespace FBoxClientDriver
 {
     /// <summary>
-    /// Live channels: the main server's hub (account events) and one hub per distinct box server.
+    /// Live channels: the main server's hub (account events) and one hub per distinct box server
+    /// of the box list.
     /// </summary>
     public partial class FBoxClientManager
     {
@@ -48,7 +49,7 @@ namespace FBoxClientDriver
                 await CloseHub(hub);
             }
             _boxHubs.Clear();
-            var urls = (_boxGroups ?? await LoadBoxes()).SelectMany(g => g.Boxes).Select(b => b.SignalrUrl).Where(u => !string.IsNullOrEmpty(u)).Distinct().ToList();
+            var urls = (await LoadBoxes()).SelectMany(g => g.Boxes).Select(b => b.SignalrUrl).Where(u => !string.IsNullOrEmpty(u)).Distinct().ToList();
             foreach (var url in urls)
             {
                 _boxHubs.Add(await OpenHub(url, hub =>

@@ -45,7 +45,6 @@ namespace FBoxClientDriver
             {
                 await SignIn();
             }
-            await LoadBoxes();
             await ConnectMainSignalR();
             await ConnectBoxSignalR();
         }

@@ -2,8 +2,6 @@ namespace FBoxClientDriver.Stubs.GatewayCloud
 {
     public static partial class GatewayCloudApp
     {
-        private static void MapDataMonitor(WebApplication app) { }
-        private static void MapAlarms(WebApplication app) { }
         private static void MapHistory(WebApplication app) { }
         private static void MapTags(WebApplication app) { }
         private static void MapMacros(WebApplication app) { }

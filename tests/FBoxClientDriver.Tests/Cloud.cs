@@ -47,6 +47,7 @@ namespace FBoxClientDriver.Tests
             var client = Client();
             await client.Start();
             await client.RegisterBox(new RegisterBoxArgs(boxNo, "pw", "alias-" + boxNo, "g"));
+            await client.ConnectBoxSignalR();
             return client;
         }
 
@@ -55,6 +56,14 @@ namespace FBoxClientDriver.Tests
         {
             var response = await _http.PostAsync(Url + "/stub/" + route, new StringContent(json, Encoding.UTF8, "application/json"));
             response.EnsureSuccessStatusCode();
+        }
+
+        /// <summary>The first event a subscription receives, or a timeout.</summary>
+        public static async Task<T> Next<T>(Action<EventHandler<T>> subscribe)
+        {
+            var received = new TaskCompletionSource<T>(TaskCreationOptions.RunContinuationsAsynchronously);
+            subscribe((_, e) => received.TrySetResult(e));
+            return await received.Task.WaitAsync(TimeSpan.FromSeconds(10));
         }
 
         public async ValueTask DisposeAsync()
