@@ -120,8 +120,8 @@ namespace FBoxClientDriver.Tests
             using var client = await cloud.ClientWithBox("B1");
             var main = Cloud.Next<string>(h => client.MainServerSignalRDisconnect += h);
             var box = Cloud.Next<EventArgs>(h => client.BoxServerSignalRDisconnect += (s, e) => h(s, e));
-            var closed = new List<SignalRMessageArgs>();
-            client.OnSignalRMessageEvent += (_, m) => closed.Add(m);
+            var closed = new System.Collections.Concurrent.ConcurrentQueue<SignalRMessageArgs>();
+            client.OnSignalRMessageEvent += (_, m) => closed.Enqueue(m);
             await cloud.Feed("hubs/drop", "");
             Assert.False(string.IsNullOrEmpty(await main));
             await box;
