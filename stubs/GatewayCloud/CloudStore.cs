@@ -64,7 +64,7 @@ namespace FBoxClientDriver.Stubs.GatewayCloud
         public List<BoxAlarmGroupDto> AlarmGroups { get; } = new();
 
         public List<HdataItem> HdataItems { get; } = new();
-        public Dictionary<long, List<ByRowHistoryDataRow>> Samples { get; } = new();
+        public Dictionary<long, List<Hdata>> Samples { get; } = new();
 
         public List<AddressTagResult> AddressTags { get; } = new();
         public List<DeviceTagResult> DeviceTags { get; } = new();
