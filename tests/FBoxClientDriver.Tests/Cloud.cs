@@ -69,6 +69,7 @@ namespace FBoxClientDriver.Tests
         public async ValueTask DisposeAsync()
         {
             _http.Dispose();
+            await _app.StopAsync();
             await _app.DisposeAsync();
         }
     }
