@@ -137,18 +137,19 @@ namespace FBoxClientDriver
         {
             if (hub != null)
             {
-                await hub.StopAsync();
-                await hub.DisposeAsync();
+                await hub.StopAsync().ConfigureAwait(false);
+                await hub.DisposeAsync().ConfigureAwait(false);
             }
         }
 
+        /// <summary>Closes every channel; it does not come back to the caller's context, so Dispose can wait on it.</summary>
         private async Task CloseChannels()
         {
-            await CloseHub(_mainHub);
+            await CloseHub(_mainHub).ConfigureAwait(false);
             _mainHub = null;
             foreach (var hub in _boxHubs)
             {
-                await CloseHub(hub);
+                await CloseHub(hub).ConfigureAwait(false);
             }
             _boxHubs.Clear();
         }
