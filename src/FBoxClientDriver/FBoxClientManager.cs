@@ -41,10 +41,7 @@ namespace FBoxClientDriver
 
         public async Task Start()
         {
-            if (_accessToken == null)
-            {
-                await SignIn();
-            }
+            await CheckToken();
             await ConnectMainSignalR();
             await ConnectBoxSignalR();
         }
