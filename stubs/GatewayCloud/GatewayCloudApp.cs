@@ -111,7 +111,7 @@ namespace FBoxClientDriver.Stubs.GatewayCloud
                         }
                         else if (byBoxNo && values.TryGetValue("boxNo", out var no))
                         {
-                            call.Box = store.FindBox((string)no) ?? throw NotFound("box");
+                            call.Box = BoxByNo(store, (string)no);
                         }
                         result = handler(call);
                     }

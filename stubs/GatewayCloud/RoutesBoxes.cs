@@ -72,9 +72,9 @@ namespace FBoxClientDriver.Stubs.GatewayCloud
             });
             Api(app, "POST", "box/owner", c =>
             {
-                var args = c.Body.ToObject<JObject>();
-                var box = BoxByNo(c.Store, (string)args["boxNo"]);
-                box.Owned = (string)args["targetUserName"] == c.Http.RequestServices.GetRequiredService<IConfiguration>()["Account:UserName"];
+                var args = c.Read<ChangeBoxOwnerArgsV2>();
+                var box = BoxByNo(c.Store, args.BoxNo);
+                box.Owned = args.TargetUserName == c.Http.RequestServices.GetRequiredService<IConfiguration>()["Account:UserName"];
                 return null;
             });
             Api(app, "POST", "box/locations", c =>

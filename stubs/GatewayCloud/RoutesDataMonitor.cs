@@ -130,7 +130,7 @@ namespace FBoxClientDriver.Stubs.GatewayCloud
                 var written = new List<MultiWriteDmonValueResultDto>();
                 foreach (var item in input.Items)
                 {
-                    var point = c.Box.Dmons.FirstOrDefault(p => item.DmonId.HasValue ? p.Id == item.DmonId : p.Name == item.Name && (item.GroupName == null || p.GroupName == item.GroupName));
+                    var point = FindPoint(c.Box, item.DmonId ?? 0, item.Name, item.GroupName);
                     var error = point == null ? "The data monitor point was not found." : point.Privilege == PrivilegeType.ReadOnly ? "The data monitor point is read-only." : null;
                     result.Details.Add(new MultiItemDetail(point?.Id ?? item.DmonId ?? 0, point?.GroupName ?? item.GroupName, point?.Name ?? item.Name,
                         error == null ? MultiResultFlag.Processing : MultiResultFlag.Error, error));
@@ -246,10 +246,15 @@ namespace FBoxClientDriver.Stubs.GatewayCloud
             return box.DmonGroups.FirstOrDefault(g => id != 0 ? g.Id == id : g.Name == name) ?? throw NotFound("data monitor group");
         }
 
+        /// <summary>A point by id, else by name (within the group where one is given); null when there is none.</summary>
+        private static DmonItemDtoV2 FindPoint(BoxRecord box, long id, string name, string group)
+        {
+            return box.Dmons.FirstOrDefault(p => id != 0 ? p.Id == id : p.Name == name && (string.IsNullOrEmpty(group) || p.GroupName == group));
+        }
+
         private static DmonItemDtoV2 Point(BoxRecord box, long id, string name, string group)
         {
-            return box.Dmons.FirstOrDefault(p => id != 0 ? p.Id == id : p.Name == name && (string.IsNullOrEmpty(group) || p.GroupName == group))
-                ?? throw NotFound($"data monitor point '{(id != 0 ? id.ToString() : name)}'");
+            return FindPoint(box, id, name, group) ?? throw NotFound($"data monitor point '{(id != 0 ? id.ToString() : name)}'");
         }
 
         private static DmonItemDtoV2 Writable(DmonItemDtoV2 point)
@@ -397,7 +402,7 @@ namespace FBoxClientDriver.Stubs.GatewayCloud
             foreach (var request in requests)
             {
                 var box = c.Store.FindBox(request.BoxNo);
-                var point = box?.Dmons.FirstOrDefault(p => p.Name == request.Name && (request.DmonGroupName == null || p.GroupName == request.DmonGroupName));
+                var point = box == null ? null : FindPoint(box, 0, request.Name, request.DmonGroupName);
                 var entry = new MultiBoxWriteValueLogResponse
                 {
                     BoxNo = request.BoxNo, DmonGroupName = request.DmonGroupName, Name = request.Name, Value = request.Value, WriteStatus = WriteStatus.Failed, DMonStatus = DMonStatus.NoValue,
