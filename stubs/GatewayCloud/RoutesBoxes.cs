@@ -110,6 +110,8 @@ namespace FBoxClientDriver.Stubs.GatewayCloud
                 {
                     var box = BoxByNo(c.Store, (string)item["boxNo"]);
                     box.State = item["state"].ToObject<BoxConnectionState>();
+                    box.Network = item["net"]?.ToObject<NetworkTypes>() ?? box.Network;
+                    box.BoxType = item["boxType"]?.ToObject<BoxTypes>() ?? box.BoxType;
                     var time = item["t"] == null ? DateTime.UtcNow : ((long)item["t"]).FromJsEpoch();
                     var boxEvent = item["s"]?.ToObject<BoxEvent>() ?? (box.State == BoxConnectionState.Connected ? BoxEvent.Connected : BoxEvent.Disconnected);
                     box.StateLog.Add(new BoxStateLog { Timestamp = time, BoxNo = box.BoxNo, BoxId = box.Id, BoxEvent = boxEvent });

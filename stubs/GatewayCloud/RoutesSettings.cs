@@ -25,7 +25,7 @@ namespace FBoxClientDriver.Stubs.GatewayCloud
             Box(app, "PUT", "refreshtime", c =>
             {
                 var interval = c.Read<UpdateRefreshTimeArgs>().IntervalTime;
-                c.Box.RefreshTime = interval > 0 ? interval : throw Refused("The refresh time must be positive.");
+                c.Box.RefreshTime = interval != 0 ? interval : throw Refused("The refresh time must not be zero; a negative one turns refreshing off.");
                 return null;
             });
             Box(app, "PUT", "configsource", c =>

@@ -80,7 +80,9 @@ namespace FBoxClientDriver.Tests
                 await other.Start();
                 await other.RegisterBox(new RegisterBoxArgs("LATE", "pw", "late", "g"));
             }
-            Assert.Equal(BoxTypes.Standard, await client.GetBoxType(new BoxArgs("LATE")));
+            await cloud.Feed("state", "[{\"boxNo\":\"LATE\",\"state\":1,\"net\":4,\"boxType\":1}]");
+            Assert.Equal(BoxTypes.Mini, await client.GetBoxType(new BoxArgs("LATE")));
+            Assert.Equal(NetworkTypes.Wifi, (await client.GetBoxs()).Single(b => b.BoxNo == "LATE").NetworkType);
             await client.RebootBox(new BoxArgs("LATE"));
             var error = await Assert.ThrowsAsync<ArgumentException>(() => client.GetBoxType(new BoxArgs("NOPE")));
             Assert.Contains("NOPE", error.Message);

@@ -107,6 +107,8 @@ namespace FBoxClientDriver.Tests
 
             await client.UpdateRefreshTimeConfig(new UpdateRefreshTimeArgs { BoxNo = "B1", IntervalTime = 500 });
             Assert.Equal(500, await client.GetRefreshTimeConfig(new BoxArgs("B1")));
+            await client.UpdateRefreshTimeConfig(new UpdateRefreshTimeArgs { BoxNo = "B1", IntervalTime = -1 });
+            Assert.Equal(-1, await client.GetRefreshTimeConfig(new BoxArgs("B1")));
             await Assert.ThrowsAsync<HttpRequestException>(() => client.UpdateRefreshTimeConfig(new UpdateRefreshTimeArgs { BoxNo = "B1", IntervalTime = 0 }));
             await client.SetBoxDeviceConfigurationSource(new SetBoxDeviceConfigurationSourceArgs { BoxNo = "B1", Source = DeviceConfigurationSource.Server });
 
