@@ -44,11 +44,7 @@ namespace FBoxClientDriver
 
         public async Task ConnectBoxSignalR()
         {
-            foreach (var hub in _boxHubs)
-            {
-                await CloseHub(hub);
-            }
-            _boxHubs.Clear();
+            await CloseBoxHubs();
             var urls = (await LoadBoxes()).SelectMany(g => g.Boxes).Select(b => b.SignalrUrl).Where(u => !string.IsNullOrEmpty(u)).Distinct().ToList();
             foreach (var url in urls)
             {
@@ -147,6 +143,11 @@ namespace FBoxClientDriver
         {
             await CloseHub(_mainHub).ConfigureAwait(false);
             _mainHub = null;
+            await CloseBoxHubs().ConfigureAwait(false);
+        }
+
+        private async Task CloseBoxHubs()
+        {
             foreach (var hub in _boxHubs)
             {
                 await CloseHub(hub).ConfigureAwait(false);
