@@ -95,7 +95,7 @@ namespace FBoxClientDriver.Stubs.GatewayCloud
             {
                 var args = c.Read<DataMonitorWriteValueArgsV2>();
                 var point = Writable(Point(c.Box, args.DataMonitorUid, args.DataMonitorName, args.DataMonitorGroupName));
-                PushValues(c, new[] { SetValue(c.Box, point, Parse(point, Token(args.Value), args.Type)) });
+                PushValues(c, new[] { SetValue(c.Box, point, Parse(point, args.Value, args.Type)) });
                 return null;
             });
             Box(app, "POST", "dmon/bits", c =>
@@ -136,7 +136,7 @@ namespace FBoxClientDriver.Stubs.GatewayCloud
                         error == null ? MultiResultFlag.Processing : MultiResultFlag.Error, error));
                     if (error == null)
                     {
-                        changed.Add(SetValue(c.Box, point, Parse(point, Token(item.Value), WriteValueType.AutoParse)));
+                        changed.Add(SetValue(c.Box, point, Parse(point, item.Value)));
                         written.Add(WriteResult(c.Box, point, result.RequestId));
                     }
                 }
@@ -316,19 +316,15 @@ namespace FBoxClientDriver.Stubs.GatewayCloud
             }
         }
 
-        private static JToken Token(object value)
-        {
-            return value == null ? JValue.CreateNull() : JToken.FromObject(value);
-        }
-
         /// <summary>A written value as the point keeps it: text for strings, else a number.</summary>
-        private static object Parse(DmonItemDtoV2 point, JToken value, WriteValueType type)
+        private static object Parse(DmonItemDtoV2 point, object value, WriteValueType type = WriteValueType.AutoParse)
         {
+            var text = (value == null ? JValue.CreateNull() : JToken.FromObject(value)).ToString();
             if (type == WriteValueType.String || point.DataType == DataType.String)
             {
-                return value.ToString();
+                return text;
             }
-            return decimal.TryParse(value.ToString(), NumberStyles.Float, CultureInfo.InvariantCulture, out var number)
+            return decimal.TryParse(text, NumberStyles.Float, CultureInfo.InvariantCulture, out var number)
                 ? number
                 : throw Refused("The value does not fit the point's data type.");
         }
@@ -422,7 +418,7 @@ namespace FBoxClientDriver.Stubs.GatewayCloud
                     entry.WriteStatus = WriteStatus.DmonOnlyRead;
                     continue;
                 }
-                PushValues(c, new[] { SetValue(box, point, Parse(point, Token(request.Value), WriteValueType.AutoParse)) });
+                PushValues(c, new[] { SetValue(box, point, Parse(point, request.Value)) });
                 c.PushBox("multiWriteResultChanged", new[] { WriteResult(box, point, requestId) });
                 (entry.WriteStatus, entry.DMonStatus) = (WriteStatus.Success, DMonStatus.Normal);
             }
@@ -441,7 +437,7 @@ namespace FBoxClientDriver.Stubs.GatewayCloud
             record.Status = point.Privilege == PrivilegeType.ReadOnly ? WriteStatus.DmonOnlyRead : WriteStatus.Success;
             if (record.Status == WriteStatus.Success)
             {
-                PushValues(c, new[] { SetValue(box, point, Parse(point, Token(value), WriteValueType.AutoParse)) });
+                PushValues(c, new[] { SetValue(box, point, Parse(point, value)) });
             }
             var entry = box.Values.GetValueOrDefault(point.Id);
             record.Value = entry == null ? null : Convert.ToString(entry.Value, CultureInfo.InvariantCulture);
