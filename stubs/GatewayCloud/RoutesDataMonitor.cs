@@ -131,7 +131,7 @@ namespace FBoxClientDriver.Stubs.GatewayCloud
                 foreach (var item in input.Items)
                 {
                     var point = FindPoint(c.Box, item.DmonId ?? 0, item.Name, item.GroupName);
-                    var error = point == null ? "The data monitor point was not found." : point.Privilege == PrivilegeType.ReadOnly ? "The data monitor point is read-only." : null;
+                    var error = point == null ? "The data monitor point was not found." : point.Privilege == PrivilegeType.ReadOnly ? "The data monitor point is read-only." : ValueError(point, item.Value);
                     result.Details.Add(new MultiItemDetail(point?.Id ?? item.DmonId ?? 0, point?.GroupName ?? item.GroupName, point?.Name ?? item.Name,
                         error == null ? MultiResultFlag.Processing : MultiResultFlag.Error, error));
                     if (error == null)
@@ -329,6 +329,20 @@ namespace FBoxClientDriver.Stubs.GatewayCloud
                 : throw Refused("The value does not fit the point's data type.");
         }
 
+        /// <summary>Why one item of a multi-item write is refused, or null when its value fits the point.</summary>
+        private static string ValueError(DmonItemDtoV2 point, object value)
+        {
+            try
+            {
+                Parse(point, value);
+                return null;
+            }
+            catch (BadHttpRequestException error)
+            {
+                return error.Message;
+            }
+        }
+
         /// <summary>Keeps a point's value; the change to push, or null when the point is not started.</summary>
         private static DataMonitorValueChangedArgs SetValue(BoxRecord box, DmonItemDtoV2 point, object value, DMonStatus status = DMonStatus.Normal)
         {
@@ -418,6 +432,11 @@ namespace FBoxClientDriver.Stubs.GatewayCloud
                     entry.WriteStatus = WriteStatus.DmonOnlyRead;
                     continue;
                 }
+                if (ValueError(point, request.Value) != null)
+                {
+                    entry.WriteStatus = WriteStatus.DataTypeNotMatch;
+                    continue;
+                }
                 PushValues(c, new[] { SetValue(box, point, Parse(point, request.Value)) });
                 c.PushBox("multiWriteResultChanged", new[] { WriteResult(box, point, requestId) });
                 (entry.WriteStatus, entry.DMonStatus) = (WriteStatus.Success, DMonStatus.Normal);
@@ -434,7 +453,7 @@ namespace FBoxClientDriver.Stubs.GatewayCloud
         private static void BatchWrite(Call c, BoxRecord box, DmonItemDtoV2 point, BatchWriteValueResult record, object value)
         {
             record.LastWriteTime = DateTime.UtcNow;
-            record.Status = point.Privilege == PrivilegeType.ReadOnly ? WriteStatus.DmonOnlyRead : WriteStatus.Success;
+            record.Status = point.Privilege == PrivilegeType.ReadOnly ? WriteStatus.DmonOnlyRead : ValueError(point, value) == null ? WriteStatus.Success : WriteStatus.DataTypeNotMatch;
             if (record.Status == WriteStatus.Success)
             {
                 PushValues(c, new[] { SetValue(box, point, Parse(point, value)) });

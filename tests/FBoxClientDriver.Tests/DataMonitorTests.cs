@@ -154,10 +154,12 @@ namespace FBoxClientDriver.Tests
             input.Items.Add(new MultiWriteValueItem { Name = "b", GroupName = "g", Value = "6" });
             input.Items.Add(new MultiWriteValueItem { Name = "missing", Value = 7 });
             input.Items.Add(new MultiWriteValueItem { Name = "ro", Value = 8 });
+            input.Items.Add(new MultiWriteValueItem { DmonId = ids[0], Value = "text" });
             var result = await client.MultiWriteValue(input);
             Assert.Equal("B1", result.BoxNo);
-            Assert.Equal(new[] { ("a", MultiResultFlag.Processing), ("b", MultiResultFlag.Processing), ("missing", MultiResultFlag.Error), ("ro", MultiResultFlag.Error) },
+            Assert.Equal(new[] { ("a", MultiResultFlag.Processing), ("b", MultiResultFlag.Processing), ("missing", MultiResultFlag.Error), ("ro", MultiResultFlag.Error), ("a", MultiResultFlag.Error) },
                 result.Details.Select(d => (d.Name, d.Flag)));
+            Assert.Equal("The value does not fit the point's data type.", result.Details[4].ErrorMsg);
             Assert.Equal((ids[1], "g"), (result.Details[1].DmonId, result.Details[1].GroupName));
             Assert.Equal(new[] { 5m, 6m }, (await client.GetDMonValue(new GetDMonValueArgs { BoxNo = "B1", Ids = ids.Take(2).ToList() })).Select(v => Convert.ToDecimal(v.Value)));
         }
@@ -179,10 +181,12 @@ namespace FBoxClientDriver.Tests
                 new MultiWriteValueRequest { BoxNo = "B2", DmonGroupName = "g", Name = "p", Value = 6 },
                 new MultiWriteValueRequest { BoxNo = "B9", DmonGroupName = "g", Name = "p", Value = 7 },
                 new MultiWriteValueRequest { BoxNo = "B1", DmonGroupName = "g", Name = "q", Value = 8 },
+                new MultiWriteValueRequest { BoxNo = "B2", DmonGroupName = "g", Name = "p", Value = "text" },
             };
             var response = await client.MultiWriteValue(requests);
             Assert.Equal(new[] { ("B9", MultiBoxErrorType.BoxNotFound), ("B1", MultiBoxErrorType.DmonNotFound) }, response.Errors.Select(e => (e.BoxNo, e.MultiBoxErrorType)));
-            Assert.Equal(new[] { WriteStatus.Success, WriteStatus.Success, WriteStatus.Failed, WriteStatus.Failed }, (await client.MultiWriteLog(response.RequestId)).Select(l => l.WriteStatus));
+            Assert.Equal(new[] { WriteStatus.Success, WriteStatus.Success, WriteStatus.Failed, WriteStatus.Failed, WriteStatus.DataTypeNotMatch },
+                (await client.MultiWriteLog(response.RequestId)).Select(l => l.WriteStatus));
 
             await client.WriteValue(new DataMonitorWriteValueArgsV2("B1", "p", 0, WriteValueType.AutoParse, false));
             var again = await client.MultiWriteValueAgain(new MultiWriteValueAgainRequest { RequestId = response.RequestId });
@@ -214,6 +218,9 @@ namespace FBoxClientDriver.Tests
             await client.BatchControlGroupSingleItemWriteValueAgain(new BatchControlWriteSingleItemRequest { Uid = ids[0] });
             var values = await client.GetDMonValue(new GetDMonValueArgs { BoxNo = "B1", Ids = ids });
             Assert.Equal(new[] { 7m, 7m, 0m }, values.Select(v => Convert.ToDecimal(v.Value ?? 0)));
+            await client.BatchGroupWrite(new BatchControlWriteRequest { Uid = group.Uid, Value = "text" });
+            Assert.Equal(new[] { ("7", WriteStatus.DataTypeNotMatch), ("7", WriteStatus.DataTypeNotMatch) },
+                (await client.GetControlGroupLastRecord(new BatchWriteValueRecordRequest { Uid = group.Uid })).Select(r => (r.Value, r.Status)));
             await Assert.ThrowsAsync<HttpRequestException>(() => client.BatchGroupWrite(new BatchControlWriteRequest { Name = "unknown", Value = 1 }));
         }
     }
