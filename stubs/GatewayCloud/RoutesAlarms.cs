@@ -197,10 +197,10 @@ namespace FBoxClientDriver.Stubs.GatewayCloud
             return state;
         }
 
-        /// <summary>Events from begin to end, newest first, at most limit of them where a limit is given.</summary>
+        /// <summary>Events from begin to end (compared in UTC), newest first, at most limit of them where a limit is given.</summary>
         private static List<AlarmEvent> AlarmEvents(BoxRecord box, DateTime begin, DateTime end, int limit, Func<AlarmEvent, bool> filter)
         {
-            var events = box.AlarmEvents.Where(e => e.Timestamp >= begin && e.Timestamp <= end && filter(e)).OrderByDescending(e => e.Timestamp);
+            var events = box.AlarmEvents.Where(e => e.Timestamp >= begin.ToUniversalTime() && e.Timestamp <= end.ToUniversalTime() && filter(e)).OrderByDescending(e => e.Timestamp);
             return (limit > 0 ? events.Take(limit) : events).ToList();
         }
 

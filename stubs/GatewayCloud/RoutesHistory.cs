@@ -137,8 +137,10 @@ namespace FBoxClientDriver.Stubs.GatewayCloud
                 : channelNames.Select(n => item.Channels.FirstOrDefault(ch => ch.ChannelName == n) ?? throw NotFound($"history channel '{n}'")).ToList();
         }
 
+        /// <summary>Whether a sample's UTC time lies in the range; a query's local start and end are compared in UTC.</summary>
         private static bool InRange(DateTime time, DateTime start, DateTime end, TimeRangeTypes range)
         {
+            (start, end) = (start.ToUniversalTime(), end.ToUniversalTime());
             var afterStart = range == TimeRangeTypes.BeginCloseEndOpen || range == TimeRangeTypes.BeginCloseEndClose ? time >= start : time > start;
             var beforeEnd = range == TimeRangeTypes.BeginOpenEndClose || range == TimeRangeTypes.BeginCloseEndClose ? time <= end : time < end;
             return afterStart && beforeEnd;

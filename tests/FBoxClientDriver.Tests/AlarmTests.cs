@@ -59,6 +59,8 @@ namespace FBoxClientDriver.Tests
             Assert.Equal(new[] { (3000.0, AlarmAction.Recover, 40L), (1000.0, AlarmAction.Trigger, 90L) },
                 hot.Select(e => ((e.Timestamp - Epoch).TotalMilliseconds, e.Action, Convert.ToInt64(e.Value))));
             Assert.All(hot, e => Assert.Equal((ids[0], "1", "hot!"), (e.AlarmId, e.Code, e.Message)));
+            var local = await client.GetAlarmEvents(new AlarmEventQuery("B1", Epoch.AddSeconds(2).ToLocalTime(), Epoch.AddSeconds(5).ToLocalTime(), 10, "hot"));
+            Assert.Equal(AlarmAction.Recover, Assert.Single(local).Action);
             Assert.Single(await client.GetAlarmEvents(new AlarmEventQuery { BoxNo = "B1", BeginTime = Epoch, EndTime = Epoch.AddSeconds(5), Code = "2" }));
             Assert.Single(await client.GetAlarmEvents(new AlarmEventQuery("B1", Epoch, Epoch.AddSeconds(10), 1)));
 

@@ -68,6 +68,11 @@ namespace FBoxClientDriver.Tests
                 BoxNo = "B1", HdataItemName = "temps", StartTime = Epoch, EndTime = Epoch.AddSeconds(4), TimeRange = TimeRangeTypes.BeginOpenEndClose, Limit = 3,
             });
             Assert.Equal(new[] { 1000.0, 2000.0, 3000.0 }, limited.Rows.Select(r => (r.Time - Epoch).TotalMilliseconds));
+            var local = await client.GetByRowHistoryData(new GetHistoryDataArgs
+            {
+                BoxNo = "B1", HdataItemName = "temps", StartTime = Epoch.AddSeconds(3).ToLocalTime(), EndTime = Epoch.AddSeconds(4).ToLocalTime(), TimeRange = TimeRangeTypes.BeginCloseEndClose,
+            });
+            Assert.Equal(new[] { 3000.0, 4000.0 }, local.Rows.Select(r => (r.Time - Epoch).TotalMilliseconds));
 
             var channels = await client.GetByChannelHistoryData(new GetHistoryDataArgs
             {
