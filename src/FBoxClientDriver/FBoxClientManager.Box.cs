@@ -21,7 +21,12 @@ namespace FBoxClientDriver
 
         public Task UpdateBoxAlias(UpdateBoxArgsV2 args) => Put(Api("box/alias"), args);
 
-        public Task UnregisterBoxV2(UnregisterBoxArgs args) => Post(Api("box/unreg"), args);
+        /// <summary>Unregisters the box and forgets the box list, so a box registered again under its number is looked up anew.</summary>
+        public async Task UnregisterBoxV2(UnregisterBoxArgs args)
+        {
+            await Post(Api("box/unreg"), args);
+            _boxGroups = null;
+        }
 
         public Task RebootBox(BoxArgs args) => BoxPost(args.BoxNo, "reboot", null);
 

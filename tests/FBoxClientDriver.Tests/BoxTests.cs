@@ -55,6 +55,9 @@ namespace FBoxClientDriver.Tests
             Assert.Equal((id, true), (b1.BoxId, b1.Owned));
             Assert.Equal(cloud.Url + "/", b1.ApiBaseUrl);
             Assert.Equal(new[] { "B2" }, (await client.GetBoxGroups()).Single(g => g.Name == "h").Boxes.Select(b => b.BoxNo));
+            await client.UnregisterBoxV2(new UnregisterBoxArgs("B2"));
+            await client.RegisterBox(new RegisterBoxArgs("B2", "pw", "two again", "g"));
+            await client.RebootBox(new BoxArgs("B2"));
             await Assert.ThrowsAsync<HttpRequestException>(() => client.RegisterBox(new RegisterBoxArgs("B1", "pw", "again", "g")));
         }
 
