@@ -200,7 +200,8 @@ namespace FBoxClientDriver.Stubs.GatewayCloud
         /// <summary>Events from begin to end (compared in UTC), newest first, at most limit of them where a limit is given.</summary>
         private static List<AlarmEvent> AlarmEvents(BoxRecord box, DateTime begin, DateTime end, int limit, Func<AlarmEvent, bool> filter)
         {
-            var events = box.AlarmEvents.Where(e => e.Timestamp >= begin.ToUniversalTime() && e.Timestamp <= end.ToUniversalTime() && filter(e)).OrderByDescending(e => e.Timestamp);
+            (begin, end) = (begin.ToUniversalTime(), end.ToUniversalTime());
+            var events = box.AlarmEvents.Where(e => e.Timestamp >= begin && e.Timestamp <= end && filter(e)).OrderByDescending(e => e.Timestamp);
             return (limit > 0 ? events.Take(limit) : events).ToList();
         }
 
