@@ -1,5 +1,4 @@
 using System;
-using Console = System.Console;
 using Newtonsoft.Json;
 
 namespace FBoxClientDriver.Contract

@@ -1,7 +1,6 @@
 using System;
 using System.Text;
 
-using Console = System.Console;
 using Newtonsoft.Json;
 
 namespace FBoxClientDriver.Contract
