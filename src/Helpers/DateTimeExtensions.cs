@@ -6,7 +6,7 @@ namespace FBoxClientDriver.Contract.Helpers
     {
 
         /// <summary>
-        /// UTC Unix epoch shared by JsEpochTime and FromJsEpoch.
+        /// UTC Unix epoch shared by UnixEpochTime, JsEpochTime and FromJsEpoch.
         /// </summary>
         private static DateTime _epoch = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
 
@@ -19,8 +19,7 @@ namespace FBoxClientDriver.Contract.Helpers
         /// <returns></returns>
         public static long UnixEpochTime(this DateTime dateTime)
         {
-            var startTime = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
-            return (long)(dateTime - startTime).TotalSeconds;
+            return (long)(dateTime - _epoch).TotalSeconds;
         }
 
         /// <summary>
