@@ -229,8 +229,6 @@ namespace FBoxClientDriver.Contract
 
             #region 新版增加
 
-            // Register-addressed alarms use Noraml; the spelling matches the enum member and must
-            // be kept.
             UseAddressType = UseAddressType.Noraml;
 
             #endregion

@@ -160,8 +160,6 @@ namespace FBoxClientDriver.Contract
             BitIndex = bitIndex;
             ValueTransform = dmonValueTransform;
 
-            // Assigned after the other fields here; the order has no effect because each
-            // assignment is independent.
             AddressTagName = addressTagName;
         }
 

@@ -27,10 +27,6 @@ namespace FBoxClientDriver.Contract
         [System.ComponentModel.Description("16位有符号")]
         Int16 = 2,
 
-        /// <summary>
-        /// Description holds the Chinese display text; Bcd16 and the two after it have no doc
-        /// comment.
-        /// </summary>
         [System.ComponentModel.Description("16位BCD")]
         Bcd16 = 3,
 

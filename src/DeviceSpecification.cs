@@ -59,7 +59,6 @@ namespace FBoxClientDriver.Contract
                 foreach (var reg in Registers)
                 {
                     var originWidth = reg.IoWidth;
-                    // Same for every register, so it could be worked out once before the loop.
                     var targetWidth = GetDataTypeWidth(dataType);
                     if (targetWidth >= (int)originWidth)
                     {

@@ -14,10 +14,6 @@ namespace FBoxClientDriver.Contract
         {
         }
 
-        /// <summary>
-        /// The parameter spelling marcoScriptUid matches the JSON field name and must stay in step
-        /// with it.
-        /// </summary>
         public AddExecutePlanArgs(string boxNo, MacroTriggerMode mode, long marcoScriptUid, MacroExecutionRule macroExecutionRule, string description)
         {
             BoxNo = boxNo;

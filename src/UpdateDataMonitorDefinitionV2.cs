@@ -50,8 +50,6 @@ namespace FBoxClientDriver.Contract
             StringByteOrder = stringByteOrder;
             CharCount = charCount;
 
-            // Id is assigned after the shared fields; it is independent of them, so the order does
-            // not matter.
             Id = id;
             BitIndexEnabled = bitIndexEnabled;
             BitIndex = bitIndex;

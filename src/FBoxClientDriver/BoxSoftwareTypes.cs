@@ -18,9 +18,6 @@ namespace FBoxClientDriver
 		/// Floader程序
 		/// </summary>
 		Floader = 3,
-		/// <summary>
-		/// No doc comment like its neighbours; value 4 sits between Floader and Fcsl.
-		/// </summary>
 		Mini = 4,
 		/// <summary>
 		/// 签名后的监控软件
