@@ -427,14 +427,10 @@ namespace FBoxClientDriver.Stubs.GatewayCloud
                     });
                     continue;
                 }
-                if (point.Privilege == PrivilegeType.ReadOnly)
+                var status = WriteStatusOf(point, request.Value);
+                if (status != WriteStatus.Success)
                 {
-                    entry.WriteStatus = WriteStatus.DmonOnlyRead;
-                    continue;
-                }
-                if (ValueError(point, request.Value) != null)
-                {
-                    entry.WriteStatus = WriteStatus.DataTypeNotMatch;
+                    entry.WriteStatus = status;
                     continue;
                 }
                 PushValues(c, new[] { SetValue(box, point, Parse(point, request.Value)) });
@@ -445,6 +441,12 @@ namespace FBoxClientDriver.Stubs.GatewayCloud
             return response;
         }
 
+        /// <summary>How a write of value to point ends: refused as read-only, refused as not fitting, or done.</summary>
+        private static WriteStatus WriteStatusOf(DmonItemDtoV2 point, object value)
+        {
+            return point.Privilege == PrivilegeType.ReadOnly ? WriteStatus.DmonOnlyRead : ValueError(point, value) == null ? WriteStatus.Success : WriteStatus.DataTypeNotMatch;
+        }
+
         private static BatchGroupRecord BatchGroup(CloudStore store, long uid, string name)
         {
             return store.BatchGroups.FirstOrDefault(b => uid != 0 ? b.Group.Uid == uid : b.Group.Name == name) ?? throw NotFound("batch control group");
@@ -453,7 +455,7 @@ namespace FBoxClientDriver.Stubs.GatewayCloud
         private static void BatchWrite(Call c, BoxRecord box, DmonItemDtoV2 point, BatchWriteValueResult record, object value)
         {
             record.LastWriteTime = DateTime.UtcNow;
-            record.Status = point.Privilege == PrivilegeType.ReadOnly ? WriteStatus.DmonOnlyRead : ValueError(point, value) == null ? WriteStatus.Success : WriteStatus.DataTypeNotMatch;
+            record.Status = WriteStatusOf(point, value);
             if (record.Status == WriteStatus.Success)
             {
                 PushValues(c, new[] { SetValue(box, point, Parse(point, value)) });
