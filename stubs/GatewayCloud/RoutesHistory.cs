@@ -62,11 +62,12 @@ namespace FBoxClientDriver.Stubs.GatewayCloud
             Box(app, "POST", "hdata/channels", c =>
             {
                 var args = c.Read<GetHistoryDataArgs>();
+                var inRange = InRange(args.StartTime, args.EndTime, args.TimeRange);
                 return new ByChannelHistoryData
                 {
                     Channels = HistoryChannels(c.Box, args.HdataItemName, args.HdataChannelNames).Select(ch =>
                     {
-                        var data = c.Box.Samples.GetValueOrDefault(ch.Uid, new List<Hdata>()).Where(s => InRange(s.Timestamp, args.StartTime, args.EndTime, args.TimeRange)).OrderBy(s => s.Timestamp);
+                        var data = c.Box.Samples.GetValueOrDefault(ch.Uid, new List<Hdata>()).Where(s => inRange(s.Timestamp)).OrderBy(s => s.Timestamp);
                         return new HdataChannelData { Id = ch.Uid, Name = ch.ChannelName, Data = (args.Limit > 0 ? data.Take(args.Limit) : data).ToList() };
                     }).ToList(),
                 };
@@ -137,20 +138,20 @@ namespace FBoxClientDriver.Stubs.GatewayCloud
                 : channelNames.Select(n => item.Channels.FirstOrDefault(ch => ch.ChannelName == n) ?? throw NotFound($"history channel '{n}'")).ToList();
         }
 
-        /// <summary>Whether a sample's UTC time lies in the range; a query's local start and end are compared in UTC.</summary>
-        private static bool InRange(DateTime time, DateTime start, DateTime end, TimeRangeTypes range)
+        /// <summary>Whether a sample's UTC time lies in the range; a query's local start and end are converted to UTC once per query.</summary>
+        private static Func<DateTime, bool> InRange(DateTime start, DateTime end, TimeRangeTypes range)
         {
             (start, end) = (start.ToUniversalTime(), end.ToUniversalTime());
-            var afterStart = range == TimeRangeTypes.BeginCloseEndOpen || range == TimeRangeTypes.BeginCloseEndClose ? time >= start : time > start;
-            var beforeEnd = range == TimeRangeTypes.BeginOpenEndClose || range == TimeRangeTypes.BeginCloseEndClose ? time <= end : time < end;
-            return afterStart && beforeEnd;
+            var startClosed = range == TimeRangeTypes.BeginCloseEndOpen || range == TimeRangeTypes.BeginCloseEndClose;
+            var endClosed = range == TimeRangeTypes.BeginOpenEndClose || range == TimeRangeTypes.BeginCloseEndClose;
+            return time => (startClosed ? time >= start : time > start) && (endClosed ? time <= end : time < end);
         }
 
         /// <summary>One row a sampled time, one cell a channel (null where it has no sample then).</summary>
         private static List<ByRowHistoryDataRow> Rows(BoxRecord box, List<HdataChannel> channels, DateTime start, DateTime end, TimeRangeTypes range, int limit)
         {
             var samples = channels.Select(ch => box.Samples.GetValueOrDefault(ch.Uid, new List<Hdata>())).ToList();
-            var times = samples.SelectMany(s => s.Select(x => x.Timestamp)).Where(t => InRange(t, start, end, range)).Distinct().OrderBy(t => t);
+            var times = samples.SelectMany(s => s.Select(x => x.Timestamp)).Where(InRange(start, end, range)).Distinct().OrderBy(t => t);
             return (limit > 0 ? times.Take(limit) : times).Select(t => new ByRowHistoryDataRow
             {
                 Time = t,
